@@ -9,6 +9,7 @@ out=$(run); check "no key" "Could not find STEAM!"
 HOME=$(mktemp -d); mkdir -p "$HOME/.mono/registry/CurrentUser/software/valve/steam"
 out=$(run); check "no SteamExe value" "Could not find STEAM!"
 HOME=$(mktemp -d); stubs/register.sh
-out=$(run -dev -x); check "launch" "steam -applaunch 56400 -modname LSRU -dev -x"
+out=$(run -dev -x); check "launch" "steam \[-applaunch\] \[56400\] \[-modname\] \[LSRU\] \[-dev\] \[-x\]"
+out=$(run -dir "My Games"); check "option with a space" "steam .* \[-dir\] \[My Games\]"
 echo "$pass passed, $fail failed"
 [ $fail -eq 0 ]
